@@ -170,8 +170,10 @@ namespace TELSAFEN.Library
         }
 
         /// <summary>
-        /// Same as Play, but formMain is kept as it is. This is the resume path used by the timer,
-        /// which passes formMain back in. When mciPause is set, nothing is recorded.
+        /// Same as Play, but formMain is kept as it is, and the clip is played again even when it
+        /// is the current one, which the pause left paused; a different one still stops the current
+        /// one first. This is the resume path used by the timer, which passes formMain back in.
+        /// When mciPause is set, nothing is recorded.
         /// </summary>
         public void BackPlay(string FileName, Form ParentForm)
         {
@@ -201,9 +203,9 @@ namespace TELSAFEN.Library
                     this.ConfigPlayingWindow(FileName);
                     return;
                 }
-                if (this.curFileName != FileName)
+                if (FileName != string.Empty)
                 {
-                    if (this.curFileName != string.Empty)
+                    if (this.curFileName != string.Empty && this.curFileName != FileName)
                         this.Stop(this.curFileName);
                     this.curFileName = FileName;
                     this.strFileName = FileName;
