@@ -44,6 +44,7 @@ namespace TELSAFEN
             {
                 return;
             }
+            win32k.Close();
 
             if (IsMainAPExist() == false)
             {
@@ -54,8 +55,8 @@ namespace TELSAFEN
             else
             {
                 // The lookup goes by executable name. The TELSAFEN_Win8 name is tried only when no
-                // TELSAFEN process is found.
-                Process[] pTemp = Process.GetProcessesByName("TELSAFEN");
+                // TELSAFEN process other than this one is found.
+                Process[] pTemp = Array.FindAll(Process.GetProcessesByName("TELSAFEN"), p => p.Id != Process.GetCurrentProcess().Id);
                 if (pTemp.Length > 0)
                 {
                     for (int i = 0; i < pTemp.Length; i++)
