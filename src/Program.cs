@@ -38,13 +38,13 @@ namespace TELSAFEN
 
             // The settings window starts only when this key exists. Otherwise the program exits
             // silently.
-            RegistryKey win32k = Registry.CurrentUser.OpenSubKey("Software\\Brirarel");
+            RegistryKey settingsKey = Registry.CurrentUser.OpenSubKey("Software\\Brirarel");
 
-            if (win32k == null)
+            if (settingsKey == null)
             {
                 return;
             }
-            win32k.Close();
+            settingsKey.Close();
 
             if (IsMainAPExist() == false)
             {
@@ -56,33 +56,32 @@ namespace TELSAFEN
             {
                 // The lookup goes by executable name. The TELSAFEN_Win8 name is tried only when no
                 // TELSAFEN process other than this one is found.
-                Process[] pTemp = Array.FindAll(Process.GetProcessesByName("TELSAFEN"), p => p.Id != Process.GetCurrentProcess().Id);
-                if (pTemp.Length > 0)
+                Process[] processes = Array.FindAll(Process.GetProcessesByName("TELSAFEN"), p => p.Id != Process.GetCurrentProcess().Id);
+                if (processes.Length > 0)
                 {
-                    for (int i = 0; i < pTemp.Length; i++)
+                    for (int i = 0; i < processes.Length; i++)
                     {
-                        IntPtr handle = pTemp[i].MainWindowHandle;
                         // Processes without a visible main window report a zero handle. Only the
                         // first one that has a window is brought forward, then the loop stops.
-                        if (handle.ToInt32() != 0)
+                        if (processes[i].MainWindowHandle.ToInt32() != 0)
                         {
-                            ShowWindow(pTemp[i].MainWindowHandle, SW_SHOWNOACTIVATE);
-                            SetForegroundWindow(pTemp[i].MainWindowHandle);
+                            ShowWindow(processes[i].MainWindowHandle, SW_SHOWNOACTIVATE);
+                            SetForegroundWindow(processes[i].MainWindowHandle);
                             break;
                         }
                     }
                 }
                 else
                 {
-                    Process[] pTemp_Win8 = Process.GetProcessesByName("TELSAFEN_Win8");
-                    if (pTemp_Win8.Length > 0)
+                    Process[] processesWin8 = Process.GetProcessesByName("TELSAFEN_Win8");
+                    if (processesWin8.Length > 0)
                     {
-                        for (int i = 0; i < pTemp_Win8.Length; i++)
+                        for (int i = 0; i < processesWin8.Length; i++)
                         {
-                            if (pTemp_Win8[i].MainWindowHandle.ToInt32() != 0)
+                            if (processesWin8[i].MainWindowHandle.ToInt32() != 0)
                             {
-                                ShowWindow(pTemp_Win8[i].MainWindowHandle, SW_SHOWNOACTIVATE);
-                                SetForegroundWindow(pTemp_Win8[i].MainWindowHandle);
+                                ShowWindow(processesWin8[i].MainWindowHandle, SW_SHOWNOACTIVATE);
+                                SetForegroundWindow(processesWin8[i].MainWindowHandle);
                                 break;
                             }
                         }
@@ -107,12 +106,12 @@ namespace TELSAFEN
             // The error code must be read straight after CreateMutex; any other Win32 call in
             // between could overwrite it. ERROR_ALREADY_EXISTS means another copy already created
             // this named mutex.
-            IntPtr m_hMutex = CreateMutex(IntPtr.Zero, true, "BRIVERIA Smart Gesture");
-            if (m_hMutex == IntPtr.Zero)
+            IntPtr hMutex = CreateMutex(IntPtr.Zero, true, "BRIVERIA Smart Gesture");
+            if (hMutex == IntPtr.Zero)
                 throw new ApplicationException("Failure creating mutex: " + Marshal.GetLastWin32Error().ToString("X"));
             else if (Marshal.GetLastWin32Error() == ERROR_ALREADY_EXISTS)
             {
-                ReleaseMutex(m_hMutex);
+                ReleaseMutex(hMutex);
                 return true;
             }
             return false;
