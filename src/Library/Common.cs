@@ -41,10 +41,8 @@ namespace TELSAFEN.Library
         /// </summary>
         public String mf_GetFileNameOnly(String strFilePath)
         {
-            String strFileName = "";
             int intLastFileSlash = strFilePath.LastIndexOf("\\") + 1;
-            strFileName = strFilePath.Substring(intLastFileSlash, (strFilePath.Length - intLastFileSlash));
-            return strFileName;
+            return strFilePath.Substring(intLastFileSlash, (strFilePath.Length - intLastFileSlash));
         }
 
         /// <summary>
@@ -199,8 +197,7 @@ namespace TELSAFEN.Library
         {
             // This uses the UI culture, not CurrentCulture, so the display language setting
             // decides the language and regional formats do not.
-            String strLangName = System.Globalization.CultureInfo.CurrentUICulture.Name;
-            return strLangName;
+            return CultureInfo.CurrentUICulture.Name;
         }
         
     }
